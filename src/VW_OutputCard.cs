@@ -410,7 +410,10 @@ namespace FirmwareUpdateLib
                         return;
                     }
                     if (fs.Length <= 256)
+                    {
                         MessageBox.Show("You may choose the wrong file!");
+                        return;
+                    }
                     FW_File_Correct = true;
                     fs.Close();
                 }
