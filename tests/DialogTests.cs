@@ -7,7 +7,7 @@ namespace FirmwareUpdateLib.Tests
 {
     public class DialogTests
     {
-        static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fwtests")).FullName;
+        internal static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fwtests")).FullName;
 
         internal static string Firmware(string name, int size)
         {

@@ -12,8 +12,9 @@ namespace FirmwareUpdateLib.Tests
 
         static void Run(User user)
         {
+            int seen = user.Boxes.Count;
             user.Click("Start");
-            user.WaitFor(() => (user.LastBox ?? "").StartsWith(Result));
+            user.WaitFor(() => user.Boxes.Count > seen && user.LastBox.StartsWith(Result));
             user.WaitFor(() => user.Status == "Complete!");
         }
 
@@ -53,7 +54,7 @@ namespace FirmwareUpdateLib.Tests
             }
             hex.Append(Record(0xFFF8, 0, new byte[] { 1, 2, 3, 4 }));
             hex.Append(Record(0, 1, new byte[0]));
-            string file = Path.Combine(Path.GetDirectoryName(DialogTests.Firmware("x", 0)), "VW1312P_B.hex");
+            string file = Path.Combine(DialogTests.Folder, "VW1312P_B.hex");
             File.WriteAllText(file, hex.ToString());
 
             using (Rack rack = new Rack(2))
@@ -85,8 +86,13 @@ namespace FirmwareUpdateLib.Tests
 
                 user.Click("Clear");
                 user.Tick(1);
+                user.Buttons.Enqueue("Cancel");
                 Run(user);
                 Assert.Equal("Confirm: Last firmware update is not completed,try again?", user.Boxes[0]);
+                Assert.Equal(Result + "Output 1 failed\n\r", user.LastBox);
+
+                Run(user);
+                Assert.Equal("Confirm: Last firmware update is not completed,try again?", user.Boxes[2]);
                 Assert.Equal(Result + "Output 1 successful\n\r", user.LastBox);
                 Assert.Equal(File.ReadAllBytes(file), rack.Image(1));
             }
