@@ -47,8 +47,7 @@ class Card:
     def application(self, buf, send):
         config = starts(buf, FPGA_CONFIG)
         if config is not None:
-            if config:
-                self.in_boot = True
+            self.in_boot = config
             return len(FPGA_CONFIG) if config else 0
         if starts(buf, WRITE) is not None:
             if len(buf) < len(WRITE) + 2:
@@ -62,7 +61,7 @@ class Card:
 
     def bootloader(self, buf, send):
         size = buf[0]
-        if size in (0x00, 0xCC) or size < 3:
+        if size < 3 or size == 0xCC:
             return 1
         if len(buf) < size:
             return 0
