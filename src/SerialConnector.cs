@@ -44,7 +44,7 @@ namespace ConnectorTool
                 if (!m_SerialPort.IsOpen)
                     m_SerialPort.Open();
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is InvalidOperationException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
             {
                 return false;
             }

@@ -29,7 +29,7 @@ int ioctl(int fd, unsigned long request, ...)
     if (!real_ioctl)
         real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
     result = real_ioctl(fd, request, arg);
-    if (result == 0 || (errno != ENOTTY && errno != EINVAL) || !isatty(fd))
+    if (result != -1 || (errno != ENOTTY && errno != EINVAL) || !isatty(fd))
         return result;
 
     switch (request)
