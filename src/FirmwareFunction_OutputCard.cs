@@ -68,6 +68,8 @@ namespace FirmwareUpdateLib
                     s[n++] = buf[c++];
                 }
                 c++;
+                // The text ends with this record when no character follows its end.
+                fContinu = c < len;
                 // s[7..8] is the record type, and only its second digit is tested. Type 0 is a
                 // data record, with the 16-bit offset in s[3..6].
                 if (s[8] == '0')
@@ -159,7 +161,7 @@ namespace FirmwareUpdateLib
         public int appendEscaped(byte[] In, uint len)
         {
             int j = 0, i = 0;
-            byte[] temp = new byte[len * 2];
+            byte[] temp = new byte[len * 2 + 1];
 
             for (i = 0; i < len; i++)
             {

@@ -41,10 +41,8 @@ namespace FirmwareUpdateLib.Tests
             return ":" + string.Concat(record.Select(b => b.ToString("X2"))) + ((byte)-record.Sum(b => b)).ToString("X2") + "\r\n";
         }
 
-        [Fact]
-        public void HexFileGivesTheImageOfItsBin()
+        static string Hex(byte[] bin, bool ended)
         {
-            byte[] bin = File.ReadAllBytes(DialogTests.Firmware("VW1312P_B.bin", 500));
             StringBuilder hex = new StringBuilder();
             for (int i = 0; i < bin.Length; i += 16)
             {
@@ -53,10 +51,18 @@ namespace FirmwareUpdateLib.Tests
                 hex.Append(Record(i % 256, 0, bin.Skip(i).Take(16).ToArray()));
             }
             hex.Append(Record(0xFFF8, 0, new byte[] { 1, 2, 3, 4 }));
-            hex.Append(Record(0, 1, new byte[0]));
+            if (ended)
+                hex.Append(Record(0, 1, new byte[0]));
             string file = Path.Combine(DialogTests.Folder, "VW1312P_B.hex");
             File.WriteAllText(file, hex.ToString());
+            return file;
+        }
 
+        [Fact]
+        public void HexFileGivesTheImageOfItsBin()
+        {
+            byte[] bin = File.ReadAllBytes(DialogTests.Firmware("VW1312P_B.bin", 500));
+            string file = Hex(bin, true);
             using (Rack rack = new Rack(2))
             using (User user = new User(rack.PortName))
             {
@@ -65,6 +71,24 @@ namespace FirmwareUpdateLib.Tests
                 Run(user);
                 Assert.Equal(Result + "Output 2 successful\n\r", user.LastBox);
                 Assert.Equal(bin, rack.Image(2));
+            }
+        }
+
+        [Fact]
+        public void HexFileWithoutItsEndRecordIsNotSent()
+        {
+            string file = Hex(File.ReadAllBytes(DialogTests.Firmware("VW1312P_B.bin", 500)), false);
+            using (Rack rack = new Rack(2))
+            using (User user = new User(rack.PortName))
+            {
+                user.Load(file);
+                user.Tick(2);
+                user.Click("Start");
+                user.WaitFor(() => !user.Dialog.m_bTheadIsOn);
+                Application.DoEvents();
+                Assert.Equal("", user.Status);
+                Assert.Empty(user.Boxes);
+                Assert.False(File.Exists(Path.Combine(rack.Folder, "output2.bin")));
             }
         }
 
