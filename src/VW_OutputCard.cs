@@ -624,6 +624,7 @@ namespace FirmwareUpdateLib
                     m_Port.ClearReadBuf();
                     m_Port.SendData(cmd_2, 0, cmd_2.Length);
                     Thread.Sleep(100);
+                    m_Port.ReadData(receiveBuf, 0, 4);
                 }
 
                 // Any mismatch stops the remaining writes, so later addresses keep their old

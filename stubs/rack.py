@@ -3,7 +3,8 @@
 twelve output cards, each with its application and its serial bootloader, on a pseudo-terminal.
 
 Usage: rack.py FOLDER [CARD ...] [-- COMMAND ...]
-CARD is an output number, 1 to 12, whose slot holds a card; the other slots are empty and answer
+CARD is an output number, 1 to 12, whose slot holds a card, with a "w" after it for a card that only
+wakes on the first setting write it is sent and misses it; the other slots are empty and answer
 nothing. Each card keeps its last finished image in FOLDER/outputN.bin and its 256 setting bytes in
 FOLDER/outputN.mem. The path of the pseudo-terminal is printed on the first line, or, with a
 COMMAND, added to it as its last argument; the rack then stops when the command ends.
@@ -32,8 +33,9 @@ def starts(buf, command):
 
 
 class Card:
-    def __init__(self, number, folder):
+    def __init__(self, number, folder, asleep):
         self.path = os.path.join(folder, "output%d" % number)
+        self.asleep = asleep
         self.in_boot = False
         self.status = SUCCESS
         self.image = None
@@ -52,6 +54,9 @@ class Card:
         if starts(buf, WRITE) is not None:
             if len(buf) < len(WRITE) + 2:
                 return 0
+            if self.asleep:
+                self.asleep = False
+                return len(WRITE) + 2
             self.memory[buf[5]] = buf[6]
             with open(self.path + ".mem", "wb") as f:
                 f.write(self.memory)
@@ -120,7 +125,8 @@ def main(args):
     os.makedirs(args[0], exist_ok=True)
     master, slave = os.openpty()
     tty.setraw(slave)
-    rack = Rack({int(n): Card(int(n), args[0]) for n in args[1:]}, lambda b: os.write(master, b))
+    cards = {int(n.rstrip("w")): n.endswith("w") for n in args[1:]}
+    rack = Rack({n: Card(n, args[0], asleep) for n, asleep in cards.items()}, lambda b: os.write(master, b))
     child = subprocess.Popen(command + [os.ttyname(slave)]) if command else None
     if not child:
         print(os.ttyname(slave), flush=True)

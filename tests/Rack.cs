@@ -13,7 +13,7 @@ namespace FirmwareUpdateLib.Tests
         public readonly string PortName;
         readonly Process process;
 
-        public Rack(params int[] cards)
+        public Rack(params object[] cards)
         {
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "rack.py");
             process = Process.Start(new ProcessStartInfo("python3", script + " " + Folder + " " + string.Join(" ", cards))

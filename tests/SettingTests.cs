@@ -6,11 +6,12 @@ namespace FirmwareUpdateLib.Tests
     public class SettingTests
     {
         [Theory]
-        [InlineData(2, true, "Output 1 setting successful\r\n")]
-        [InlineData(3, false, "Output 2 setting failed\r\n")]
-        public void SettingIsWrittenToTheCardOnThePort(byte port, bool written, string message)
+        [InlineData("1", 2, true, "Output 1 setting successful\r\n")]
+        [InlineData("1w", 2, true, "Output 1 setting successful\r\n")]
+        [InlineData("1", 3, false, "Output 2 setting failed\r\n")]
+        public void SettingIsWrittenToTheCardOnThePort(string card, byte port, bool written, string message)
         {
-            using (Rack rack = new Rack(1))
+            using (Rack rack = new Rack(card))
             using (User user = new User(rack.PortName))
             {
                 user.Port.ReadTimeout = 1000;
