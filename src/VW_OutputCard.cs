@@ -383,7 +383,7 @@ namespace FirmwareUpdateLib
             DialogResult dr = OpenFWFile.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open))
+                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open, FileAccess.Read))
                 {
                     // Cleared before any check, so a file rejected below stays unusable for Start
                     // even though its size and path are already shown.
@@ -457,7 +457,6 @@ namespace FirmwareUpdateLib
             if (m_bTheadIsOn)
                 return;
 
-            m_bTheadIsOn = true;
             m_bStop = false;
             StatusInfo.Text = "";
             // Set before the worker starts, so every transfer in the run uses these timeouts.
@@ -465,7 +464,7 @@ namespace FirmwareUpdateLib
             m_Port.ReadTimeout = 1000;
             // The file is read again at Start, so the buffer holds what is on disk now, not at
             // load time. m_Len is its length in bytes, and m_pBuf holds the whole file.
-            using (FileStream fs = new FileStream(FilePath_L.Text, FileMode.Open))
+            using (FileStream fs = new FileStream(FilePath_L.Text, FileMode.Open, FileAccess.Read))
             {
                 m_Len = fs.Length;
                 if (m_pBuf != null)
@@ -477,6 +476,7 @@ namespace FirmwareUpdateLib
                 m_pBuf = reader.ReadBytes((int)m_Len);
                 fs.Close();
             }
+            m_bTheadIsOn = true;
 
             // Takes a snapshot of the selection for the run. Index 0 is Output1 and index 11 is
             // Output12. Ticking a box after Start does not change the run.
