@@ -46,8 +46,8 @@ namespace FirmwareUpdateLib
             int c = 1;
             int n;
             char[] buf;
-            int addupper = 0;
-            int addlowwer = 0;
+            int offset = 0;
+            int baseAddress = 0;
             // The text is copied out first because the buffer is cleared and then reused for the
             // binary image. The extra slot holds a terminator.
             buf = new char[p.m_Len + 1];
@@ -78,10 +78,10 @@ namespace FirmwareUpdateLib
                     ss += s[4];
                     ss += s[5];
                     ss += s[6];
-                    addupper = Convert.ToInt32(ss, 16);
+                    offset = Convert.ToInt32(ss, 16);
                     // Data records whose offset matches these masks are dropped and never reach
                     // the binary image.
-                    if (((addupper & 0xFFF8) != 0xFFF8) && ((addupper & 0xFFFA) != 0xFFFA) && ((addupper & 0xFFFD) != 0xFFFB))
+                    if (((offset & 0xFFF8) != 0xFFF8) && ((offset & 0xFFFA) != 0xFFFA) && ((offset & 0xFFFD) != 0xFFFB))
                     {
                         // Cuts the last four characters of the record, so the trailing checksum is
                         // not read as data.
@@ -100,13 +100,13 @@ namespace FirmwareUpdateLib
                             // The absolute address is the record offset plus the current extended
                             // base. For example, base 0x10000 with offset 0x0010 and j = 2 writes
                             // to 0x10012.
-                            p.m_pBuf[addupper + addlowwer + j] = (byte)Convert.ToInt32(ss, 16);
+                            p.m_pBuf[offset + baseAddress + j] = (byte)Convert.ToInt32(ss, 16);
                             j++;
                         }
                         // Data may arrive out of order, so the length only grows, to the furthest
                         // byte written.
-                        if (addupper + addlowwer + j > p.m_Len)
-                            p.m_Len = (uint)(addupper + addlowwer + j);
+                        if (offset + baseAddress + j > p.m_Len)
+                            p.m_Len = offset + baseAddress + j;
                     }
                 }
                 else if (s[8] == '4')
@@ -117,7 +117,7 @@ namespace FirmwareUpdateLib
                     ss += s[12];
                     // Type 4 sets the upper 16 address bits. For example, "0800" gives a base of
                     // 0x08000000.
-                    addlowwer = Convert.ToInt32(ss, 16) << 16;
+                    baseAddress = Convert.ToInt32(ss, 16) << 16;
                 }
                 else if (s[8] == '2')
                 {
@@ -127,7 +127,7 @@ namespace FirmwareUpdateLib
                     ss += s[12];
                     // Type 2 is a segment base and is shifted by 4. For example, "1000" gives
                     // 0x10000.
-                    addlowwer = Convert.ToInt32(ss, 16) << 4;
+                    baseAddress = Convert.ToInt32(ss, 16) << 4;
                 }
                 else if (s[8] == '1')
                     return true;
@@ -564,7 +564,7 @@ namespace FirmwareUpdateLib
         }
 
         /// <summary>
-        /// Sends p.m_Pbuf in 76-byte frames and finishes with the 0x25 command. An image shorter
+        /// Sends p.m_pBuf in 76-byte frames and finishes with the 0x25 command. An image shorter
         /// than 256 bytes is refused. The stop flag is checked before every frame.
         /// </summary>
         private bool writeFlash()
