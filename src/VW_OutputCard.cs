@@ -379,7 +379,6 @@ namespace FirmwareUpdateLib
             OpenFWFile.CheckFileExists = true;
             OpenFWFile.CheckPathExists = false;
 
-            char[] array = new char[7];
             DialogResult dr = OpenFWFile.ShowDialog();
             if (dr == DialogResult.OK)
             {
@@ -399,12 +398,10 @@ namespace FirmwareUpdateLib
                         MessageBox.Show("You may choose the wrong file!");
                         return;
                     }
-                    array = fileName.ToCharArray(0, 7);
-
-                    string str = new string(array);
+                    string prefix = new string(fileName.ToCharArray(0, 7));
                     // Case-sensitive prefix check on the name without extension. "VW1312P_A.bin"
                     // passes; "vw1312p_A.bin" and "VW1312.bin" do not.
-                    if (str != "VW1312P")
+                    if (prefix != "VW1312P")
                     {
                         MessageBox.Show("You may choose the wrong file!");
                         return;
@@ -610,7 +607,7 @@ namespace FirmwareUpdateLib
             for (int i = 0; i < 8; i++)
             {
                 // Write i goes to address 0xA0 + i, that is 0xA0 to 0xA7, with data W_Reply[i].
-                cmd_2[5] = (byte)((byte)0xA0 + i);
+                cmd_2[5] = (byte)(0xA0 + i);
                 cmd_2[6] = W_Reply[i];
 
                 m_Port.ClearReadBuf();
